@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace WpfApplication20 {
+    public partial class App : Application {
+    }
+}
