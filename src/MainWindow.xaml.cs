@@ -37,6 +37,7 @@ namespace WpfApplication20 {
 
         void Rectangle_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             draggingRect = (Rectangle)sender;
+            Panel.CaptureMouse();
         }
 
         void Canvas_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
@@ -59,6 +60,7 @@ namespace WpfApplication20 {
 
         void Canvas_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             draggingRect = null;
+            Panel.ReleaseMouseCapture();
         }
     }
 }

@@ -31,10 +31,12 @@ namespace WpfApplication20 {
         private void Panel_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             Update();
             isDragging = false;
+            Panel.ReleaseMouseCapture();
         }
 
         private void Panel_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             isDragging = true;
+            Panel.CaptureMouse();
             Update();
         }
 
