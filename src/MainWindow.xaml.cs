@@ -10,7 +10,7 @@ namespace WpfApplication20 {
         /// Last pointer position in window coordinates. The default (0,0) stands for "no move seen
         /// yet", so the first move after it never shifts a square.
         /// </summary>
-        Point previousePoint;
+        Point previousPoint;
         Rectangle draggingRect;
         Random random;
         
@@ -45,9 +45,9 @@ namespace WpfApplication20 {
             // Shifts the square by the pointer delta. For example, a pointer moving from (100,50)
             // to (104,47) moves it by (+4,-3).
             if (draggingRect != null)
-                if (!previousePoint.Equals(new Point())) {
-                    double relX = point.X - previousePoint.X;
-                    double relY = point.Y - previousePoint.Y;
+                if (!previousPoint.Equals(new Point())) {
+                    double relX = point.X - previousPoint.X;
+                    double relY = point.Y - previousPoint.Y;
                     double left = Canvas.GetLeft(draggingRect);
                     double top = Canvas.GetTop(draggingRect);
                     Canvas.SetLeft(draggingRect, left + relX);
@@ -55,7 +55,7 @@ namespace WpfApplication20 {
                 }
             // This runs on every move, even with no drag, so the first drag step is measured from
             // the last move.
-            previousePoint = point;
+            previousPoint = point;
         }
 
         void Canvas_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e) {

@@ -10,7 +10,7 @@ namespace WpfApplication20 {
         const int h = 10;
 
         bool isDragging;
-        Point previousePoint;
+        Point previousPoint;
 
         public MainWindow1() {
             InitializeComponent();
@@ -23,7 +23,7 @@ namespace WpfApplication20 {
         private void Panel_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
             // The position is stored on every move, so a press or release draws at the latest
             // pointer point.
-            previousePoint = e.GetPosition(this);
+            previousPoint = e.GetPosition(this);
             if(isDragging)
                 Update();
         }
@@ -44,7 +44,7 @@ namespace WpfApplication20 {
             DrawingVisual drawingVisual = new DrawingVisual();
             DrawingContext drawingContext = drawingVisual.RenderOpen();
             // A radius of 5 gives a 10-unit dot centred on the pointer.
-            drawingContext.DrawEllipse(new SolidColorBrush(Colors.Red), new Pen(new SolidColorBrush(Colors.Black), 2), new Point(previousePoint.X, previousePoint.Y), 5, 5);
+            drawingContext.DrawEllipse(new SolidColorBrush(Colors.Red), new Pen(new SolidColorBrush(Colors.Black), 2), new Point(previousPoint.X, previousPoint.Y), 5, 5);
             drawingContext.Close();
 
             // Each call builds a new bitmap holding only this dot, so the previous dot disappears.
