@@ -44,7 +44,7 @@ namespace WpfApplication20 {
             DrawingVisual drawingVisual = new DrawingVisual();
             DrawingContext drawingContext = drawingVisual.RenderOpen();
             // A radius of 5 gives a 10-unit dot centred on the pointer.
-            drawingContext.DrawEllipse(new SolidColorBrush(Colors.Red), new Pen(new SolidColorBrush(Colors.Black), 2), new Point(previousPoint.X, previousPoint.Y), 5, 5);
+            drawingContext.DrawEllipse(new SolidColorBrush(Colors.Red), new Pen(new SolidColorBrush(Colors.Black), 2), previousPoint, 5, 5);
             drawingContext.Close();
 
             // Each call builds a new bitmap holding only this dot, so the previous dot disappears.
