@@ -26,7 +26,7 @@ namespace WpfApplication20 {
                 rect.Fill = new SolidColorBrush(Colors.Red);
                 rect.Stroke = new SolidColorBrush(Colors.Black);
                 rect.StrokeThickness = 2;
-                rect.MouseDown += new System.Windows.Input.MouseButtonEventHandler(Rectangle_MouseDown);
+                rect.MouseDown += Rectangle_MouseDown;
                 // Next(790) returns 0 to 789, so every left edge starts inside the 800-wide
                 // window.
                 Canvas.SetLeft(rect, random.Next(790));

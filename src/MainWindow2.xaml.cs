@@ -5,7 +5,7 @@ namespace WpfApplication20 {
     public partial class MainWindow2 : Window {
         public MainWindow2() {
             InitializeComponent();
-            wnd.MouseMove += new System.Windows.Input.MouseEventHandler(wnd_MouseMove);
+            wnd.MouseMove += wnd_MouseMove;
         }
 
         private void wnd_MouseMove(object sender, System.Windows.Input.MouseEventArgs e) {
